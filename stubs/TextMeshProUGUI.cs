@@ -1,0 +1,7 @@
+// Stand-in for TextMesh Pro's UI text.
+namespace TMPro;
+public class TextMeshProUGUI
+{
+    public string text;
+    public bool enabled = true;
+}
